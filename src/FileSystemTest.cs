@@ -1,0 +1,19 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using Application;
+
+namespace UnitTestProject
+{
+    [TestClass]
+    public class FileSystemTest
+    {
+        [TestMethod]
+        public void CheckCreateFile()
+        {
+            bool expectedResult1 = FileSystem.CreateFile("file.txt");
+            // A name made of quote characters must make CreateFile return false rather than throw.
+            bool expectedResult2 = FileSystem.CreateFile("\"\"");
+            Assert.IsTrue(expectedResult1);
+            Assert.IsFalse(expectedResult2);
+        }
+    }
+}
