@@ -89,6 +89,13 @@ namespace UnitTestProject
             int resultEqual5 = 4;
             Assert.AreEqual(resultEqual5, expectedResult5);
         }
+        [TestMethod]
+        public void CenturyAndDayOfPesel()
+        {
+            // Month 23 is March 2005; 31 April doesn't exist.
+            Assert.AreEqual(0, setArrangePesel("05231212347"));
+            Assert.AreEqual(2, setArrangePesel("47043112345"));
+        }
         ///////////////////////////////////////////////////////////
         ///     USER EXISTS
         ///////////////////////////////////////////////////////////

@@ -15,5 +15,11 @@ namespace UnitTestProject
             Assert.IsTrue(expectedResult1);
             Assert.IsFalse(expectedResult2);
         }
+        [TestMethod]
+        public void CreateFileRefusedBySystem()
+        {
+            // A name longer than the file system allows must give false rather than throw.
+            Assert.IsFalse(FileSystem.CreateFile(new string('a', 300)));
+        }
     }
 }
