@@ -9,11 +9,11 @@ namespace UnitTestProject
         [TestMethod]
         public void CheckCreateFile()
         {
-            bool expectedResult1 = FileSystem.CreateFile("file.txt");
+            bool result1 = FileSystem.CreateFile("file.txt");
             // A name made of quote characters must make CreateFile return false rather than throw.
-            bool expectedResult2 = FileSystem.CreateFile("\"\"");
-            Assert.IsTrue(expectedResult1);
-            Assert.IsFalse(expectedResult2);
+            bool result2 = FileSystem.CreateFile("\"\"");
+            Assert.IsTrue(result1);
+            Assert.IsFalse(result2);
         }
         [TestMethod]
         public void CreateFileRefusedBySystem()

@@ -50,44 +50,44 @@ namespace UnitTestProject
         [TestMethod]
         public void CheckingValidPesel()
         {
-            int expectedResult = setArrangePesel("47042886355");
-            int resultEqual = 0;
-            Assert.AreEqual(resultEqual, expectedResult);
+            int result = setArrangePesel("47042886355");
+            int expectedResult = 0;
+            Assert.AreEqual(expectedResult, result);
         }
         [TestMethod]
         public void InvalidDigitControl()
         {
             // Identical to the valid number except the last digit, so only the check digit test
             // can fail.
-            int expectedResult2 = setArrangePesel("47042886356");
-            int resultEqual2 = 1;
-            Assert.AreEqual(resultEqual2, expectedResult2);
+            int result = setArrangePesel("47042886356");
+            int expectedResult = 1;
+            Assert.AreEqual(expectedResult, result);
         }
         [TestMethod]
         public void InvalidDateOfPesel()
         {
             // Month field is 00, so the date check fails while the length and characters are
             // valid.
-            int expectedResult3 = setArrangePesel("47007286356");
-            int resultEqual3 = 2;
-            Assert.AreEqual(resultEqual3, expectedResult3);
+            int result = setArrangePesel("47007286356");
+            int expectedResult = 2;
+            Assert.AreEqual(expectedResult, result);
         }
         [TestMethod]
         public void InvalidCharactersOfPesel()
         {
             // Correct length with one letter, so the character check is reached before date or
             // check digit.
-            int expectedResult4 = setArrangePesel("47042886a56");
-            int resultEqual4 = 3;
-            Assert.AreEqual(resultEqual4, expectedResult4);
+            int result = setArrangePesel("47042886a56");
+            int expectedResult = 3;
+            Assert.AreEqual(expectedResult, result);
         }
         [TestMethod]
         public void InvalidLengthOfPesel()
         {
             // Too short: expects the length code 4.
-            int expectedResult5 = setArrangePesel("474");
-            int resultEqual5 = 4;
-            Assert.AreEqual(resultEqual5, expectedResult5);
+            int result = setArrangePesel("474");
+            int expectedResult = 4;
+            Assert.AreEqual(expectedResult, result);
         }
         [TestMethod]
         public void CenturyAndDayOfPesel()
